@@ -317,6 +317,21 @@ public void CloseProgram()
 		return "";
 	}
 
+	private string __main_db0_click()
+	{
+		try
+		{
+			if (__main_textbox1.Text == "Error")
+				__main_textbox1.Text = "";
+			__main_textbox1.Text = __main_textbox1.Text + "0";
+		}
+		catch (Exception ex)
+		{
+			ShowError(ex, "__main_db0_click");
+		}
+		return "";
+	}
+
 	private string __main_form2_close()
 	{
 		return "";
@@ -749,6 +764,7 @@ public void CloseProgram()
 		htSubs.Add("__main_dip9_click", new del0(__main_dip9_click));
 		htSubs.Add("__main_form2_close", new del0(__main_form2_close));
 		htSubs.Add("__main_db6_click", new del0(__main_db6_click));
+		htSubs.Add("__main_db0_click", new del0(__main_db0_click));
 		// These values match the fields' initial values, so the form layout assumes a screen of
 		// about 238 by 268.
 		screenX = 238;
