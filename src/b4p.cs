@@ -96,11 +96,11 @@ public b4p(string[] args)
 		if (shownForm != null)
 			Application.Run(shownForm);
 	}
-	catch(Exception x2)
+	catch(Exception ex)
 	{
 		// Any exception during start-up ends in this message box. The program does not continue
 		// after it.
-		MessageBox.Show("Error loading program.\n" + x2.Message, "Basic4ppc", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+		MessageBox.Show("Error loading program.\n" + ex.Message, "Basic4ppc", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 	}
 }
 /// <summary>
